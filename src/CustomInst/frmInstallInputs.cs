@@ -282,15 +282,15 @@ namespace CustomInst
                     }
                     else
                     {
-                        // The connection is built from both fields, yet only the URL is checked
-                        // below; the institution code is not checked beyond being non-empty.
+                        // The connection is built from both fields; the URL is checked first, then
+                        // the institution code.
                         LdapConnection ldapConnection = new LdapConnection(txtInfomityUrl.Text, txtInstitutionCode.Text);
                         if (ldapConnection.IsValidLdapUrl(txtInfomityUrl.Text))
                         {
-                            if(!ldapConnection.IsValidLdapUrl(txtInfomityUrl.Text))
+                            if(!ldapConnection.IsValidInsCode(txtInstitutionCode.Text))
                             {
                                 displayErrorMessage = ReadResourceFile.GetResourceString("ErrInvalidInsCode"); 
-                                txtInfomityUrl.Focus();
+                                txtInstitutionCode.Focus();
                             }
                         }
                         else
