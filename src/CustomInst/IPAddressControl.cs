@@ -12,7 +12,6 @@ namespace EVVETIASmartInstallation
     {
         private TextBox[] fields = new TextBox[4];
         private Label[] dots = new Label[3];
-        private bool allowInternalTab = false;
         private bool autoHeight = false;
 
         public IPAddressControl()
@@ -45,10 +44,9 @@ namespace EVVETIASmartInstallation
         /// </summary>
         public bool AllowInternalTab
         {
-            get { return allowInternalTab; }
+            get { return fields[1].TabStop; }
             set
             {
-                allowInternalTab = value;
                 for (int i = 1; i < fields.Length; i++)
                 {
                     fields[i].TabStop = value;
