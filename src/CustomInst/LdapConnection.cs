@@ -145,8 +145,7 @@ namespace CustomInst
         /// <returns>Return 0 on successful connection else 22</returns>
         public long ConnectToInstitutionCode()
         {
-            // Stays 0 when the search throws, so a lookup that fails with an exception is reported
-            // the same way as a success.
+            // A search that throws is reported like a failed lookup.
             long intResult = 0;
             string strDN = string.Empty;
             try
@@ -171,7 +170,7 @@ namespace CustomInst
             }
             catch (Exception)
             {
-                //Do Nothing
+                intResult = CannotConnectToInstitutionCode;
             }
             return intResult;
         }

@@ -28,6 +28,7 @@ namespace WinSetupForCS7.Tests
             {
                 server.Stop();
             }
+            Assert.Equal(22, new LdapConnection(url, "1234").ConnectToInstitutionCode());
         }
 
         [Fact]
