@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using CustomInst.LdapServices;
-using CustomInst;
 using System.Text.RegularExpressions;
 
 namespace CustomInst
@@ -177,4 +176,3 @@ namespace CustomInst
         #endregion Public Method
     }
 }
-#pragma warning restore 1591

@@ -117,7 +117,6 @@ namespace CustomInst
                         IPv4InterfaceStatistics ips4 = adapter.GetIPv4Statistics();
 
                         // 送受信したバイト数などを表示する
-                        ips4.ToString();
                         Console.WriteLine("受信バイト数:{0}",ips4.BytesReceived);
                         Console.WriteLine("送信バイト数:{0}" , ips4.BytesSent);
                         Console.WriteLine("受信したユニキャストパケット数:{0}" , ips4.UnicastPacketsReceived);
